@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class deneme13 : MonoBehaviour
 {
-	private stop jsScript;
+	private deneme12 jsScript;
 
 	void Awake()
 	{
-	// Needs a stop component on this object, or Update throws.
-	jsScript = (stop) GetComponent(typeof(stop));
+	// Needs a deneme12 component on this object, or Update throws.
+	jsScript = (deneme12) GetComponent(typeof(deneme12));
 	}
 
 	void  OnGUI ()
