@@ -110,12 +110,12 @@ public class MenuTests : SceneTest
 		menu.Startbuton();
 		Assert.Equal("YÜKLENIYOR...", menu.loadingText.text);
 		Assert.Equal(1, PlayerPrefs.GetInt("arac"));
-		Host.Frame();
-		Assert.Equal(1, Application.loadedLevel);
-		Assert.True(On("player") && On("arac2") && !On("arac1"));
 		PlayerPrefs.SetInt("dil", 0);
 		menu.Startbuton();
 		Assert.Equal("LOADING...", menu.loadingText.text);
+		Host.Frame();
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.True(On("player") && On("arac2") && !On("arac1"));
 		menu.Exitbuton();
 		Assert.True(Application.quitRequested);
 	}
