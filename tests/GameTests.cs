@@ -218,6 +218,7 @@ public class GameTests : SceneTest
 		GameSession.play = 1;
 		day.timer = 0.01f;
 		Host.Frame(3);
+		Assert.Equal(129.96f, day.timer, 3);
 		Assert.True(On("DayLight") && !On("NightLight"));
 		Assert.Equal(0, PlayerPrefs.GetInt("far"));
 		Assert.Equal(0, GameObject.Find("light").GetComponent<Light>().range);

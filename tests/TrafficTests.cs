@@ -28,11 +28,16 @@ public class TrafficTests : SceneTest
 		return car.transform.position.z;
 	}
 
-	static void AssertRespawned(Component car, float nearest, float farthest, params float[] lanes)
+	/// <summary>Respawns the car from that far behind eight times, so each random lane comes up.</summary>
+	static void AssertRespawns(Component car, float behind, float nearest, float farthest, params float[] lanes)
 	{
-		Assert.InRange(car.transform.position.z, nearest, farthest);
-		Assert.Contains(car.transform.position.x, lanes);
-		Assert.Equal(1, car.transform.rotation.w, 4);
+		for (int i = 0; i < 8; i++)
+		{
+			Ahead(car, behind);
+			Assert.InRange(car.transform.position.z, nearest, farthest);
+			Assert.Contains(car.transform.position.x, lanes);
+			Assert.Equal(1, car.transform.rotation.w, 4);
+		}
 	}
 
 	[Fact]
@@ -44,16 +49,10 @@ public class TrafficTests : SceneTest
 		yenitrafikscript left = spawners.First(s => s.yon == 1), right = spawners.First(s => s.yon == 2);
 		Assert.Equal(-10.9f, Ahead(left, 10.9f), 3);
 		Assert.Equal(100, Ahead(left, -100), 3);
-		Ahead(left, 11);
-		AssertRespawned(left, 25, 95, LaneA, LaneB);
-		Ahead(right, -100.5f);
-		AssertRespawned(right, 31, 95, LaneC, LaneD);
+		AssertRespawns(left, 11, 25, 95, LaneA, LaneB);
+		AssertRespawns(right, -100.5f, 31, 95, LaneC, LaneD);
 		left.seritsayisi = 4;
-		for (int i = 0; i < 8; i++)
-		{
-			Ahead(left, 11);
-			AssertRespawned(left, 27, 87, LaneA, LaneB, LaneC, LaneD);
-		}
+		AssertRespawns(left, 11, 27, 87, LaneA, LaneB, LaneC, LaneD);
 	}
 
 	[Fact]
@@ -65,14 +64,11 @@ public class TrafficTests : SceneTest
 		ciftseritsoltrafik left = Scripts<ciftseritsoltrafik>().Single();
 		Assert.Equal(-8.9f, Ahead(right, 8.9f), 3);
 		Assert.Equal(110, Ahead(right, -110), 3);
-		Ahead(right, 9);
-		AssertRespawned(right, 27, 80, LaneC, LaneD);
-		Ahead(right, -110.5f);
-		AssertRespawned(right, 27, 80, LaneC, LaneD);
+		AssertRespawns(right, 9, 27, 80, LaneC, LaneD);
+		AssertRespawns(right, -110.5f, 27, 80, LaneC, LaneD);
 		Assert.Equal(-8.9f, Ahead(left, 8.9f), 3);
 		Assert.Equal(500, Ahead(left, -500), 3);
-		Ahead(left, 9);
-		AssertRespawned(left, 51, 105, LaneA, LaneB);
+		AssertRespawns(left, 9, 51, 105, LaneA, LaneB);
 	}
 
 	[Theory]
