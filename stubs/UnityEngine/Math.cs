@@ -91,7 +91,7 @@ namespace UnityEngine
 		public const float PI = (float)Math.PI;
 		/// <summary>Halves go to the even integer.</summary>
 		public static float Round(float f) => (float)Math.Round(f, MidpointRounding.ToEven);
-		public static float Clamp01(float t) => t < 0 ? 0 : t > 1 ? 1 : t;
+		internal static float Clamp01(float t) => t < 0 ? 0 : t > 1 ? 1 : t;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
 	}
 

@@ -77,7 +77,7 @@ namespace UnityEngine
 		public Renderer renderer => GetComponent<Renderer>();
 	}
 
-	public enum Space { World, Self }
+	public enum Space { World }
 
 	public class Transform : Component
 	{
@@ -91,9 +91,10 @@ namespace UnityEngine
 			set => rotation = Quaternion.Euler(value);
 		}
 
+		/// <summary>Turns by eulers about the world axes.</summary>
 		public void Rotate(Vector3 eulers, Space relativeTo)
 		{
-			rotation = relativeTo == Space.World ? Quaternion.Euler(eulers) * rotation : rotation * Quaternion.Euler(eulers);
+			rotation = Quaternion.Euler(eulers) * rotation;
 		}
 	}
 
