@@ -58,8 +58,8 @@ namespace UnityEngine
 		public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
 		public Renderer renderer => GetComponent<Renderer>();
 
-		public static GameObject Find(string name) => Host.Active().FirstOrDefault(g => g.name == name);
-		public static GameObject FindGameObjectWithTag(string tag) => Host.Active().FirstOrDefault(g => g.tag == tag);
+		public static GameObject Find(string name) => Host.objects.FirstOrDefault(g => g.activeSelf && g.name == name);
+		public static GameObject FindGameObjectWithTag(string tag) => Host.objects.FirstOrDefault(g => g.activeSelf && g.tag == tag);
 	}
 
 	public class Component : Object
