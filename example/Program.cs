@@ -6,9 +6,9 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Does the engine's part: loads the menu, then reads standard input a line at a time. In the menu
-/// a line names a button to click; in the game it is FRAMES VERTICAL HORIZONTAL TILT, missing
-/// values 0. After each line it runs frames and prints the screen. Arguments mod=N, serit=N and
-/// hard set up the player car of the game scene.
+/// a line names a button to click (Startbuton and buy only while the menu shows them); in the game
+/// it is FRAMES VERTICAL HORIZONTAL TILT, missing values 0. After each line it runs frames and
+/// prints the screen. Arguments mod=N, serit=N and hard set up the player car of the game scene.
 /// </summary>
 public static class Program
 {
@@ -39,6 +39,12 @@ public static class Program
 		if (!buttons.Contains(button))
 		{
 			Console.WriteLine("no such button: " + button + " (buttons: " + string.Join(", ", buttons) + ")");
+			return;
+		}
+		string control = button == "Startbuton" ? "startcontrol" : button == "buy" ? "buycontrol" : null;
+		if (control != null && GameObject.Find(control) == null)
+		{
+			Console.WriteLine(button + " is not on screen");
 			return;
 		}
 		butonkomutlarimenu menu = GameObject.Find("menu controls").GetComponent<butonkomutlarimenu>();
