@@ -26,6 +26,14 @@ public class MenuTests : SceneTest
 		menu.Solbuton();
 		Host.Frame();
 		Assert.True(On("arac1") && On("startcontrol"));
+		// The carousel stops at the first and the seventh car.
+		menu.Solbuton();
+		Assert.Equal(0, butonkomutlarimenu.menuActivate);
+		for (int i = 0; i < 7; i++)
+			menu.Sagbuton();
+		Host.Frame();
+		Assert.Equal(6, butonkomutlarimenu.menuActivate);
+		Assert.True(On("arac7") && On("menu7"));
 	}
 
 	[Fact]
@@ -75,6 +83,9 @@ public class MenuTests : SceneTest
 		Assert.True(On("seskapa") && !On("sesac"));
 		menu.Sagbuton();
 		Assert.False(menu.clicksound.isPlaying);
+		Host.Clear();
+		menu = Menu();
+		Assert.False(menu.menuses.isPlaying);
 		menu.seskapatfonsiyon();
 		Host.Frame();
 		Assert.Equal(0, PlayerPrefs.GetInt("seskapa"));

@@ -70,6 +70,7 @@ public class butonkomutlarimenu : MonoBehaviour{
 	public void  Start (){
 
 		menuActivate=0;
+		if (PlayerPrefs.GetInt("seskapa")==0)
 		menuses.Play();
 		// Counts menu openings in "oynamasayisi". GetInt returns 0 for a missing key, so the first
 		// run stores 1.
@@ -459,18 +460,20 @@ public class butonkomutlarimenu : MonoBehaviour{
     }
 
     /// <summary>
-    /// Next car. The index changes here without any bounds, and Update only draws indices 0 to 6.
+    /// Next car. The index stays within 0 to 6, the indices Update draws.
     /// </summary>
     public void Sagbuton()
     {
  if(  PlayerPrefs.GetInt("seskapa")==0)
     	clicksound.Play();
+    if (menuActivate<6)
     menuActivate=(menuActivate+1);
     }
     public void Solbuton()
     {
  if(  PlayerPrefs.GetInt("seskapa")==0)
     	clicksound.Play();
+    if (menuActivate>0)
     menuActivate=(menuActivate-1);
     }
 
