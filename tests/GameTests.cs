@@ -78,6 +78,9 @@ public class GameTests : SceneTest
 		Assert.True(GameObject.Find("lensflareplayer").GetComponent<LensFlare>().brightness > 0);
 		// About 1.1 · 11 · 3 points a second.
 		Assert.InRange(hareketaracbir.skor, 6, 8);
+		hareketaracbir.Speed = 840;
+		Host.Frame();
+		Assert.True(On("skorYazdir3kontroltr") && car.excellentspeed > 0);
 		hareketaracbir.Speed = 100;
 		Host.Frame();
 		Assert.Equal(0.4f, GameObject.Find("afterburnerrightplayer").particleSystem.startLifetime);

@@ -37,7 +37,7 @@ audio.volume=0.6f;
 if (hareketaracbir.Speed*1/6>=80 && hareketaracbir.Speed*1/6 <100)
 audio.volume=0.8f;
 
-if (hareketaracbir.Speed*1/6>100)
+if (hareketaracbir.Speed*1/6>=100)
 audio.volume=1;
   }
 	}

@@ -138,7 +138,8 @@ void Update() {
 				timera = 0;
 				bonus = 0;
 	}
-		if(timera == 2){
+		// Fires once, on the frame the countdown passes 2.
+		if(timera < 2 && timera + Time.deltaTime >= 2){
 		skorx += 100 * bonus;
 		bonus++;
 	}
@@ -161,8 +162,8 @@ void Update() {
 		}
 		if(CurrentSpeed*1/6 >= 40 && CurrentSpeed*1/6 < 60){
 		artis = 0;
-		isinsag.particleSystem.startSpeed = 0.5f;
-		isinsol.particleSystem.startSpeed = 0.5f;
+		isinsag.particleSystem.startLifetime = 0.5f;
+		isinsol.particleSystem.startLifetime = 0.5f;
 		}
 		if(CurrentSpeed*1/6 >= 60 && CurrentSpeed*1/6 < 80){
 		artis = 1;

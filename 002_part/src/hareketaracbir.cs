@@ -234,9 +234,8 @@ public class hareketaracbir : MonoBehaviour
                         bestscore.text = "Çift Şerit En Iyi Skor";
                 }
             }
-            // Evaluates as (mod 0 and serit 0) or serit 1, so serit 1 updates the one-way best in
-            // any mode, including alongside the hard-mode best.
-            if ((mod == 0 && serit == 0) || serit == 1)
+            // Lane settings 0 and 1 are one-way; hard mode keeps its own best below.
+            if (mod == 0 && (serit == 0 || serit == 1))
                 if (skor > PlayerPrefs.GetInt("bestscorefirstmod"))
                 {
                     PlayerPrefs.SetInt("bestscorefirstmod", skor);
@@ -339,7 +338,7 @@ public class hareketaracbir : MonoBehaviour
                     skorYazdir3kontroltr.SetActive(false);
                     skorYazdir4kontroltr.SetActive(false);
                 }
-                if ((Speed * 1 / 6) >= 120 && (Speed * 1 / 6) < 135)
+                if ((Speed * 1 / 6) >= 120 && (Speed * 1 / 6) < 145)
                 {
                     excellentspeed += 1 * GameSession.play * Time.deltaTime;
                     skorYazdirkontroltr.SetActive(false);
@@ -373,7 +372,7 @@ public class hareketaracbir : MonoBehaviour
                     skorYazdir3kontrol.SetActive(false);
                     skorYazdir4kontrol.SetActive(false);
                 }
-                if ((Speed * 1 / 6) >= 120 && (Speed * 1 / 6) < 135)
+                if ((Speed * 1 / 6) >= 120 && (Speed * 1 / 6) < 145)
                 {
                     excellentspeed += 1 * GameSession.play * Time.deltaTime;
                     skorYazdirkontrol.SetActive(false);
@@ -416,8 +415,8 @@ public class hareketaracbir : MonoBehaviour
             if ((Speed * 1 / 6) >= 40 && (Speed * 1 / 6) < 60)
             {
                 artis = 0;
-                isinsag.particleSystem.startSpeed = 0.5f;
-                isinsol.particleSystem.startSpeed = 0.5f;
+                isinsag.particleSystem.startLifetime = 0.5f;
+                isinsol.particleSystem.startLifetime = 0.5f;
             }
             if ((Speed * 1 / 6) >= 60 && (Speed * 1 / 6) < 80)
             {

@@ -43,7 +43,7 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public float startLifetime, startSpeed;
+		public float startLifetime;
 	}
 
 	public class Renderer : Component
