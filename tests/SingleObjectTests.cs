@@ -45,20 +45,20 @@ public class SingleObjectTests : SceneTest
 	}
 
 	[Fact]
-	public void OrnekDrivesAndTurnsTowardKonumThenBackPast315()
+	public void OrnekDrivesAndEasesTowardItsInspectorAnglesThenBackPast315()
 	{
 		örnek mover = Add<örnek>("mover", Vector3.zero, typeof(Rigidbody));
-		mover.konum = Quaternion.Euler(0, 90, 0);
-		Time.time = 5;
+		mover.EulerY = 90;
+		// Twenty seconds into the scene the turn still eases by a tenth of the frame time.
+		Time.time = 20;
 		Host.Frame();
 		Assert.Equal(10, mover.rigidbody.velocity.z, 4);
 		Assert.Equal(10, mover.rigidbody.velocity.x, 4);
-		Assert.Equal(45, mover.transform.eulerAngles.y, 2);
-		mover.transform.rotation = Quaternion.Euler(0, 0, 0);
+		Assert.Equal(0.16f, mover.transform.eulerAngles.y, 2);
+		mover.transform.rotation = mover.konum;
 		mover.transform.position = new Vector3(400, 0, 0);
-		Time.time = 5;
 		Host.Frame();
-		Assert.Equal(22.5f, mover.transform.eulerAngles.y, 2);
+		Assert.Equal(89.84f, mover.transform.eulerAngles.y, 2);
 	}
 
 	[Fact]

@@ -16,7 +16,7 @@ public class örnek : MonoBehaviour
 		public Quaternion konum;
 		public Quaternion startkonum;
 
-		public örnek(){
+		public virtual void Awake(){
 			konum = Quaternion.Euler (EulerX, EulerY, EulerZ);
 			startkonum = Quaternion.Euler(StartEulerX, StartEulerY, StartEulerZ);
 		}
@@ -43,13 +43,12 @@ public class örnek : MonoBehaviour
 				sideVelocity.x = sideSpeed;
 				rigidbody.velocity = sideVelocity;
 		
-		// The blend factor grows with total play time and reaches 1 after 10 seconds, after which
-		// the rotation snaps straight to konum.
-		transform.rotation = Quaternion.Lerp(transform.rotation, konum, Time.time * .1f);
+		// Eases toward konum by a tenth of the frame time each frame.
+		transform.rotation = Quaternion.Lerp(transform.rotation, konum, Time.deltaTime * .1f);
 
 		// Past x 315 the car turns back toward startkonum.
 		if(transform.position.x >= 315)
-			transform.rotation = Quaternion.Lerp(transform.rotation, startkonum, Time.time * .1f);
+			transform.rotation = Quaternion.Lerp(transform.rotation, startkonum, Time.deltaTime * .1f);
 
 		}
 		}
